@@ -31,14 +31,14 @@ public static class Program
             Console.WriteLine("\n1. " + gameManager.option1.GetComponentInChildren<Text>().text);
             Console.WriteLine("2. " + gameManager.option2.GetComponentInChildren<Text>().text);
             Console.Write("> ");
-            string choice = Console.ReadLine();
+            string choice = Console.ReadLine()?.Trim();
             if(choice == null){
                 return;
             }
-            if(choice.Trim() == "1"){
+            if(choice == "1"){
                 gameManager.Button1Clicked();
             }
-            else if(choice.Trim() == "2"){
+            else if(choice == "2"){
                 gameManager.Button2Clicked();
             }
             Console.WriteLine();
